@@ -1,3 +1,4 @@
+using System.IO;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 
@@ -16,6 +17,10 @@ internal partial class CPOP3Client
     private string m_strPassword;
 
     private string m_strStatus;
+
+    private StreamReader m_Reader;
+
+    private StreamWriter m_Writer;
 
     public void Close()
     {
@@ -81,5 +86,36 @@ internal partial class CPOP3Client
             // server again.
             return this.MessageCount();
         }
+    }
+
+    private int MessageCount()
+    {
+        if (this.m_Client == null)
+        {
+            this.m_Client = new TcpClient(this.m_strPOP3HostName, 110);
+            this.m_Reader = new StreamReader(this.m_Client.GetStream());
+            this.m_Writer = new StreamWriter(this.m_Client.GetStream());
+            if (!this.SendCommand(null) || !this.SendCommand("USER " + this.m_strUserName) || !this.SendCommand("PASS " + this.m_strPassword))
+            {
+                this.Close();
+                return -1;
+            }
+        }
+        if (!this.SendCommand("STAT"))
+        {
+            return -1;
+        }
+        return int.Parse(this.m_strStatus.Split(' ')[1]);
+    }
+
+    private bool SendCommand(string strCommand)
+    {
+        if (strCommand != null)
+        {
+            this.m_Writer.Write(strCommand + "\r\n");
+            this.m_Writer.Flush();
+        }
+        this.m_strStatus = this.m_Reader.ReadLine();
+        return this.m_strStatus.StartsWith("+OK");
     }
 }
