@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 
 
 internal partial class CPOP3Client
